@@ -224,6 +224,7 @@ namespace AutoDBConn
                         if (MessageBox.Show("This Configuration already exists in this application! Press OK to overwrite!", "Overwrite Configuration from XML?", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                         {
                             RegistryKey AppKey = Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey("AutoDBConn ADDIN").CreateSubKey("Configurations");
+                            AppKey.SetValue(confName, fileName);
                             RefreshConfListBox();
                             o.SetConfName(confName);
                             x.ReadXmlConf(confName, TxtConfFullPath.Text.ToString());

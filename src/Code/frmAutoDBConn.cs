@@ -151,7 +151,7 @@ namespace AutoDBConn
 
         public string DefaultDBConn
         {
-            get { return Load.FormMain.cmbDefaultDBConn.SelectedItem.ToString(); }
+            get { return Load.FormMain.cmbDefaultDBConn.Text.ToString(); }
         }
 
         public string ORCLConnectionName
@@ -161,7 +161,7 @@ namespace AutoDBConn
 
         public string ConnectionType
         {
-            get { return Load.FormMain.cmbConnectionType.SelectedItem.ToString(); }
+            get { return Load.FormMain.cmbConnectionType.Text.ToString(); }
         }
 
         public string ORCLHost
