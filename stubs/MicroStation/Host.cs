@@ -21,9 +21,9 @@ namespace Bentley.MicroStation
             {
                 Keyin(keyin);
             }
-            if (System.Windows.Forms.Application.OpenForms.Count > 0)
+            if (Application.OpenForms.Count > 0)
             {
-                System.Windows.Forms.Application.Run(new ApplicationContext(System.Windows.Forms.Application.OpenForms[0]));
+                Application.Run(new ApplicationContext(Application.OpenForms[0]));
             }
             return 0;
         }
