@@ -286,7 +286,7 @@ namespace AutoDBConn
             this.TxtORCLPassword.TabIndex = 5;
             this.TxtORCLPassword.Text = "Your Password";
             this.TxtORCLPassword.UseSystemPasswordChar = true;
-            this.TxtORCLPassword.MaskChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtORCLPassword.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
             // 
             // TxtORCLUserName
             // 
@@ -431,7 +431,7 @@ namespace AutoDBConn
             this.TxtSQLPassword.TabIndex = 9;
             this.TxtSQLPassword.Text = "Your SQL Password";
             this.TxtSQLPassword.UseSystemPasswordChar = true;
-            this.TxtSQLPassword.MaskChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtSQLPassword.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
             // 
             // TxtSQLUserName
             // 

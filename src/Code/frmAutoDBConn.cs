@@ -284,7 +284,7 @@ namespace AutoDBConn
 
                 myCryptoSP.Key = keyArray;
                 myCryptoSP.Mode = CipherMode.ECB;
-                byte[] dataToEncrypt = Encoding.ASCII.GetBytes(strToEncrypt);
+                byte[] dataToEncrypt = Encoding.UTF8.GetBytes(strToEncrypt);
 
                 return Convert.ToBase64String(myCryptoSP.CreateEncryptor().TransformFinalBlock(dataToEncrypt, 0, dataToEncrypt.Length));
             }
@@ -311,7 +311,7 @@ namespace AutoDBConn
                 myCryptoSP.Mode = CipherMode.ECB;
                 byte[] dataToDecrypt = Convert.FromBase64String(strEncrypted);
 
-                string str = Encoding.ASCII.GetString(myCryptoSP.CreateDecryptor().TransformFinalBlock(dataToDecrypt, 0, dataToDecrypt.Length));
+                string str = Encoding.UTF8.GetString(myCryptoSP.CreateDecryptor().TransformFinalBlock(dataToDecrypt, 0, dataToDecrypt.Length));
                 myCryptoSP = null;
                 return str;
             }
@@ -323,7 +323,6 @@ namespace AutoDBConn
         
         public void WriteConfXML(string ConfName, string fname, bool CloseAllViewsExcept1, bool FitAll, string DefaultDBConn, string ORCLConnName, string ORCLConnType, string ORCLHostname, string ORCLPortNumber, string ORCLService, string ORCLServiceName, string ORCLUserName, string ORCLPassword, bool ORCLUseNTLM, bool ORCLAutoConnect, string SQLConnName, string SQLHostname, string SQLDataBase, string SQLUserName, string SQLPassword, bool SQLUseNTLM, bool SQLAutoConnect)
         {
-            if (File.Exists(fname))
             {
                 try
                 {
@@ -334,7 +333,7 @@ namespace AutoDBConn
                     XmlWriter xmlWriter = XmlWriter.Create(fname, settings);
                     xmlWriter.WriteStartDocument();
                     xmlWriter.WriteComment("AutoDBConn Configuration File!");
-                    xmlWriter.WriteStartElement(ConfName);
+                    xmlWriter.WriteStartElement(XmlConvert.EncodeLocalName(ConfName));
 
                     xmlWriter.WriteStartElement("GeneralSettings");
                     xmlWriter.WriteElementString("CloseAllViewsExceptView1OnOpeningSession", CloseAllViewsExcept1.ToString());
@@ -485,7 +484,7 @@ namespace AutoDBConn
                     xmlDoc.Load(inStream);
 
                     XmlNodeList xmlNL = xmlDoc.GetElementsByTagName("*");
-                    Configuration = xmlDoc.DocumentElement.Name;
+                    Configuration = XmlConvert.DecodeName(xmlDoc.DocumentElement.Name);
                     
                     inStream.Flush();
                     inStream.Close();

@@ -60,7 +60,6 @@ namespace AutoDBConn.Tests
         protected string Configuration(string name, string defaultDBConn, string connectionType = "Oracle Connect Descriptor", bool windowsAuthentication = false, bool autoConnect = true, bool viewOptions = false, string file = null)
         {
             file = file ?? Path.Combine(Folder, name + ".xml");
-            File.Create(file).Close();
             new XMLConfigurations().WriteConfXML(name, file, viewOptions, viewOptions, defaultDBConn,
                 "ORA_" + name, connectionType, "orahost", "1521", "orcl", "ORCLSVC", "scott", XMLConfigurations.Encrypt("tiger"), windowsAuthentication, autoConnect,
                 "SQL_" + name, "sqlhost", "gisdb", "sa", XMLConfigurations.Encrypt("secret"), windowsAuthentication, autoConnect);

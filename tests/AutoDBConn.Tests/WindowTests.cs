@@ -61,42 +61,49 @@ namespace AutoDBConn.Tests
         [Fact]
         public void NewRegistersTheChosenFileUnderItsCleanNameAndWritesTheWindowsValues()
         {
-            string file = Path.Combine(Folder, "My Conf-1.xml");
+            string file = Path.Combine(Folder, "1 My Conf-1.xml");
             Keyin("AutoDBConn Form");
             frmAutoDBConn window = Window();
 
             Answer(ChooseFile(file, "Save"));
             Click(window, "btnNew");
 
-            Assert.Equal(file, Registered("MyConf1"));
-            Assert.Equal("MyConf1", window.cmbConfigurations.SelectedItem);
-            new XMLConfigurations().ReadXmlConfToGlobals("MyConf1", file);
+            Assert.Equal(file, Registered("1MyConf1"));
+            Assert.Equal("1MyConf1", window.cmbConfigurations.SelectedItem);
+            new XMLConfigurations().ReadXmlConfToGlobals("1MyConf1", file);
             Assert.Equal(window.TxtORCLConnectionName.Text, Globals.ORCLConnectionName);
             Assert.Equal(window.TxtORCLPassword.Text, Globals.ORCLPassword);
             Assert.Equal(window.TxtSQLDatabase.Text, Globals.SQLDatabase);
         }
 
         [Fact]
-        public void SaveWritesTheWindowsValuesWithPasswordsEncrypted()
+        public void SaveWritesTheWindowsValuesWithPasswordsEncryptedEvenWhenTheFileIsGone()
         {
             string file = Configuration("A", "Oracle Spatial");
             Keyin("AutoDBConn Form");
             frmAutoDBConn window = Window();
+            ToolStripItem status = window.statusStrip1.Items["StatusLabel"];
+            window.TxtORCLPassword.Text = "newpäss";
+            Assert.Equal("Parameters updated! Please save your changes!", status.Text);
+            Click(window, "btnSave");
+            Assert.Equal("No Changes...", status.Text);
+            window.TxtSQLPassword.Text = "sqlpass";
+            Assert.Equal("Parameters updated! Please save your changes!", status.Text);
+
             window.chkFitAll.Checked = true;
             window.cmbDefaultDBConn.SelectedItem = "SQL Server";
             window.TxtORCLHost.Text = "newhost";
-            window.TxtORCLPassword.Text = "newpass";
-            window.TxtSQLPassword.Text = "sqlpass";
             window.chkAutoSQLConn.Checked = true;
+            File.Delete(file);
 
             Click(window, "btnSave");
 
-            Assert.DoesNotContain("newpass", File.ReadAllText(file));
+            Assert.DoesNotContain("newpäss", File.ReadAllText(file));
             new XMLConfigurations().ReadXmlConfToGlobals("A", file);
             Assert.True(Globals.FitAll);
             Assert.Equal("SQL Server", Globals.DefaultDBConn);
             Assert.Equal("newhost", Globals.ORCLHost);
-            Assert.Equal("newpass", Globals.ORCLPassword);
+            Assert.Equal("newpäss", Globals.ORCLPassword);
             Assert.Equal("sqlpass", Globals.SQLPassword);
             Assert.True(Globals.SQLAutoConnect);
         }
@@ -104,8 +111,8 @@ namespace AutoDBConn.Tests
         [Fact]
         public void OpenRegistersTheFileUnderItsRootElementAndOverwritesOnlyAfterOK()
         {
-            string y = Configuration("Y", "SQL Server");
-            Registry.CurrentUser.OpenSubKey(ConfigurationsKey, true).DeleteValue("Y");
+            string y = Configuration("2 Y", "SQL Server");
+            Registry.CurrentUser.OpenSubKey(ConfigurationsKey, true).DeleteValue("2 Y");
             string a = Configuration("X", "Oracle Spatial");
             string b = Configuration("X", "SQL Server", "Oracle Service Name", file: Path.Combine(Folder, "b.xml"));
             Registry.CurrentUser.OpenSubKey(ConfigurationsKey, true).SetValue("X", a);
@@ -114,8 +121,8 @@ namespace AutoDBConn.Tests
 
             Answer(ChooseFile(y, "Open"));
             Click(window, "btnOpen");
-            Assert.Equal(y, Registered("Y"));
-            Assert.Equal("Y", window.cmbConfigurations.SelectedItem);
+            Assert.Equal(y, Registered("2 Y"));
+            Assert.Equal("2 Y", window.cmbConfigurations.SelectedItem);
             Assert.Equal(y, window.TxtConfFullPath.Text);
             Assert.Equal("SQL Server", window.cmbDefaultDBConn.SelectedItem);
 
