@@ -323,55 +323,53 @@ namespace AutoDBConn
         
         public void WriteConfXML(string ConfName, string fname, bool CloseAllViewsExcept1, bool FitAll, string DefaultDBConn, string ORCLConnName, string ORCLConnType, string ORCLHostname, string ORCLPortNumber, string ORCLService, string ORCLServiceName, string ORCLUserName, string ORCLPassword, bool ORCLUseNTLM, bool ORCLAutoConnect, string SQLConnName, string SQLHostname, string SQLDataBase, string SQLUserName, string SQLPassword, bool SQLUseNTLM, bool SQLAutoConnect)
         {
+            try
             {
-                try
-                {
-                    XmlWriterSettings settings = new XmlWriterSettings();
-                    settings.Indent = true;
-                    settings.NewLineOnAttributes = true;
+                XmlWriterSettings settings = new XmlWriterSettings();
+                settings.Indent = true;
+                settings.NewLineOnAttributes = true;
 
-                    XmlWriter xmlWriter = XmlWriter.Create(fname, settings);
-                    xmlWriter.WriteStartDocument();
-                    xmlWriter.WriteComment("AutoDBConn Configuration File!");
-                    xmlWriter.WriteStartElement(XmlConvert.EncodeLocalName(ConfName));
+                XmlWriter xmlWriter = XmlWriter.Create(fname, settings);
+                xmlWriter.WriteStartDocument();
+                xmlWriter.WriteComment("AutoDBConn Configuration File!");
+                xmlWriter.WriteStartElement(XmlConvert.EncodeLocalName(ConfName));
 
-                    xmlWriter.WriteStartElement("GeneralSettings");
-                    xmlWriter.WriteElementString("CloseAllViewsExceptView1OnOpeningSession", CloseAllViewsExcept1.ToString());
-                    xmlWriter.WriteElementString("AutomaticallyFitViewWhenOpeningDesignFile", FitAll.ToString());
-                    xmlWriter.WriteElementString("DefaultDatabaseConnection", DefaultDBConn);
-                    xmlWriter.WriteEndElement();
+                xmlWriter.WriteStartElement("GeneralSettings");
+                xmlWriter.WriteElementString("CloseAllViewsExceptView1OnOpeningSession", CloseAllViewsExcept1.ToString());
+                xmlWriter.WriteElementString("AutomaticallyFitViewWhenOpeningDesignFile", FitAll.ToString());
+                xmlWriter.WriteElementString("DefaultDatabaseConnection", DefaultDBConn);
+                xmlWriter.WriteEndElement();
 
-                    xmlWriter.WriteStartElement("OracleSpatial");
-                    xmlWriter.WriteElementString("ConnectionName", ORCLConnName);
-                    xmlWriter.WriteElementString("ConnectionType", ORCLConnType);
-                    xmlWriter.WriteElementString("Host", ORCLHostname);
-                    xmlWriter.WriteElementString("Port", ORCLPortNumber);
-                    xmlWriter.WriteElementString("Service", ORCLService);
-                    xmlWriter.WriteElementString("ServiceName", ORCLServiceName);
-                    xmlWriter.WriteElementString("UserName", ORCLUserName);
-                    xmlWriter.WriteElementString("Password", ORCLPassword);
-                    xmlWriter.WriteElementString("NTLM", ORCLUseNTLM.ToString());
-                    xmlWriter.WriteElementString("AutomaticallyConnectAtStartup", ORCLAutoConnect.ToString());
-                    xmlWriter.WriteEndElement();
+                xmlWriter.WriteStartElement("OracleSpatial");
+                xmlWriter.WriteElementString("ConnectionName", ORCLConnName);
+                xmlWriter.WriteElementString("ConnectionType", ORCLConnType);
+                xmlWriter.WriteElementString("Host", ORCLHostname);
+                xmlWriter.WriteElementString("Port", ORCLPortNumber);
+                xmlWriter.WriteElementString("Service", ORCLService);
+                xmlWriter.WriteElementString("ServiceName", ORCLServiceName);
+                xmlWriter.WriteElementString("UserName", ORCLUserName);
+                xmlWriter.WriteElementString("Password", ORCLPassword);
+                xmlWriter.WriteElementString("NTLM", ORCLUseNTLM.ToString());
+                xmlWriter.WriteElementString("AutomaticallyConnectAtStartup", ORCLAutoConnect.ToString());
+                xmlWriter.WriteEndElement();
 
-                    xmlWriter.WriteStartElement("SQLServer");
-                    xmlWriter.WriteElementString("ConnectionName", SQLConnName);
-                    xmlWriter.WriteElementString("Hostname", SQLHostname);
-                    xmlWriter.WriteElementString("Database", SQLDataBase);
-                    xmlWriter.WriteElementString("UserName", SQLUserName);
-                    xmlWriter.WriteElementString("Password", SQLPassword);
-                    xmlWriter.WriteElementString("NTLM", SQLUseNTLM.ToString());
-                    xmlWriter.WriteElementString("AutomaticallyConnectAtStartup", SQLAutoConnect.ToString());
-                    xmlWriter.WriteEndElement();
+                xmlWriter.WriteStartElement("SQLServer");
+                xmlWriter.WriteElementString("ConnectionName", SQLConnName);
+                xmlWriter.WriteElementString("Hostname", SQLHostname);
+                xmlWriter.WriteElementString("Database", SQLDataBase);
+                xmlWriter.WriteElementString("UserName", SQLUserName);
+                xmlWriter.WriteElementString("Password", SQLPassword);
+                xmlWriter.WriteElementString("NTLM", SQLUseNTLM.ToString());
+                xmlWriter.WriteElementString("AutomaticallyConnectAtStartup", SQLAutoConnect.ToString());
+                xmlWriter.WriteEndElement();
 
-                    xmlWriter.WriteEndDocument();
-                    xmlWriter.Flush();
-                    xmlWriter.Close();
-                }
-                catch (Exception ex)
-                {
-                    throw new ApplicationException("Error: ", ex);
-                }
+                xmlWriter.WriteEndDocument();
+                xmlWriter.Flush();
+                xmlWriter.Close();
+            }
+            catch (Exception ex)
+            {
+                throw new ApplicationException("Error: ", ex);
             }
         }
 
