@@ -57,7 +57,7 @@ namespace AutoDBConn
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.chkAutoSQLConn = new System.Windows.Forms.CheckBox();
             this.chkSQLWindowsAuth = new System.Windows.Forms.CheckBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.LblSQLDatabase = new System.Windows.Forms.Label();
             this.TxtSQLDatabase = new System.Windows.Forms.TextBox();
             this.TxtSQLPassword = new System.Windows.Forms.MaskedTextBox();
             this.TxtSQLUserName = new System.Windows.Forms.TextBox();
@@ -148,7 +148,7 @@ namespace AutoDBConn
             this.chkFitAll.TabIndex = 2;
             this.chkFitAll.Text = "Automatically Fit View when opening design file";
             this.chkFitAll.UseVisualStyleBackColor = true;
-            this.chkFitAll.CheckedChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.chkFitAll.CheckedChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // chkCloseAllViewsExcept1
             // 
@@ -159,7 +159,7 @@ namespace AutoDBConn
             this.chkCloseAllViewsExcept1.TabIndex = 1;
             this.chkCloseAllViewsExcept1.Text = "Close All Views, except View #1 on opening Session";
             this.chkCloseAllViewsExcept1.UseVisualStyleBackColor = true;
-            this.chkCloseAllViewsExcept1.CheckedChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.chkCloseAllViewsExcept1.CheckedChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // tabPage2
             // 
@@ -198,7 +198,7 @@ namespace AutoDBConn
             this.chkAutoOracleConn.TabIndex = 7;
             this.chkAutoOracleConn.Text = "Automatically connect at startup";
             this.chkAutoOracleConn.UseVisualStyleBackColor = true;
-            this.chkAutoOracleConn.CheckedChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.chkAutoOracleConn.CheckedChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // chkORCLWindowsAuth
             // 
@@ -227,7 +227,7 @@ namespace AutoDBConn
             this.TxtORCLService.Size = new System.Drawing.Size(217, 20);
             this.TxtORCLService.TabIndex = 17;
             this.TxtORCLService.Text = "Your Service";
-            this.TxtORCLService.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtORCLService.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // LblORCLHostPort
             // 
@@ -245,7 +245,7 @@ namespace AutoDBConn
             this.TxtORCLPort.Size = new System.Drawing.Size(37, 20);
             this.TxtORCLPort.TabIndex = 15;
             this.TxtORCLPort.Text = "1521";
-            this.TxtORCLPort.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtORCLPort.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // TxtORCLHost
             // 
@@ -254,7 +254,7 @@ namespace AutoDBConn
             this.TxtORCLHost.Size = new System.Drawing.Size(174, 20);
             this.TxtORCLHost.TabIndex = 14;
             this.TxtORCLHost.Text = "Oracle Hostname";
-            this.TxtORCLHost.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtORCLHost.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // LblORCLConnType
             // 
@@ -286,7 +286,7 @@ namespace AutoDBConn
             this.TxtORCLPassword.TabIndex = 5;
             this.TxtORCLPassword.Text = "Your Password";
             this.TxtORCLPassword.UseSystemPasswordChar = true;
-            this.TxtORCLPassword.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtORCLPassword.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // TxtORCLUserName
             // 
@@ -295,7 +295,7 @@ namespace AutoDBConn
             this.TxtORCLUserName.Size = new System.Drawing.Size(217, 20);
             this.TxtORCLUserName.TabIndex = 3;
             this.TxtORCLUserName.Text = "Your User Name";
-            this.TxtORCLUserName.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtORCLUserName.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // TxtORCLServiceName
             // 
@@ -304,7 +304,7 @@ namespace AutoDBConn
             this.TxtORCLServiceName.Size = new System.Drawing.Size(217, 20);
             this.TxtORCLServiceName.TabIndex = 1;
             this.TxtORCLServiceName.Text = "Your Service Name";
-            this.TxtORCLServiceName.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtORCLServiceName.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // TxtORCLConnectionName
             // 
@@ -313,7 +313,7 @@ namespace AutoDBConn
             this.TxtORCLConnectionName.Size = new System.Drawing.Size(217, 20);
             this.TxtORCLConnectionName.TabIndex = 10;
             this.TxtORCLConnectionName.Text = "Your Oracle Connection Name";
-            this.TxtORCLConnectionName.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtORCLConnectionName.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // LblORCLPassword
             // 
@@ -365,7 +365,7 @@ namespace AutoDBConn
             // 
             this.tabPage3.Controls.Add(this.chkAutoSQLConn);
             this.tabPage3.Controls.Add(this.chkSQLWindowsAuth);
-            this.tabPage3.Controls.Add(this.label2);
+            this.tabPage3.Controls.Add(this.LblSQLDatabase);
             this.tabPage3.Controls.Add(this.TxtSQLDatabase);
             this.tabPage3.Controls.Add(this.TxtSQLPassword);
             this.tabPage3.Controls.Add(this.TxtSQLUserName);
@@ -392,7 +392,7 @@ namespace AutoDBConn
             this.chkAutoSQLConn.TabIndex = 11;
             this.chkAutoSQLConn.Text = "Automatically connect at startup";
             this.chkAutoSQLConn.UseVisualStyleBackColor = true;
-            this.chkAutoSQLConn.CheckedChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.chkAutoSQLConn.CheckedChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // chkSQLWindowsAuth
             // 
@@ -405,14 +405,14 @@ namespace AutoDBConn
             this.chkSQLWindowsAuth.UseVisualStyleBackColor = true;
             this.chkSQLWindowsAuth.CheckedChanged += new System.EventHandler(this.chkSQLWindowsAuth_CheckedChanged_1);
             // 
-            // label2
+            // LblSQLDatabase
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(7, 65);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(56, 13);
-            this.label2.TabIndex = 4;
-            this.label2.Text = "Database:";
+            this.LblSQLDatabase.AutoSize = true;
+            this.LblSQLDatabase.Location = new System.Drawing.Point(7, 65);
+            this.LblSQLDatabase.Name = "LblSQLDatabase";
+            this.LblSQLDatabase.Size = new System.Drawing.Size(56, 13);
+            this.LblSQLDatabase.TabIndex = 4;
+            this.LblSQLDatabase.Text = "Database:";
             // 
             // TxtSQLDatabase
             // 
@@ -421,7 +421,7 @@ namespace AutoDBConn
             this.TxtSQLDatabase.Size = new System.Drawing.Size(217, 20);
             this.TxtSQLDatabase.TabIndex = 5;
             this.TxtSQLDatabase.Text = "SQL Database";
-            this.TxtSQLDatabase.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtSQLDatabase.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // TxtSQLPassword
             // 
@@ -431,7 +431,7 @@ namespace AutoDBConn
             this.TxtSQLPassword.TabIndex = 9;
             this.TxtSQLPassword.Text = "Your SQL Password";
             this.TxtSQLPassword.UseSystemPasswordChar = true;
-            this.TxtSQLPassword.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtSQLPassword.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // TxtSQLUserName
             // 
@@ -440,7 +440,7 @@ namespace AutoDBConn
             this.TxtSQLUserName.Size = new System.Drawing.Size(217, 20);
             this.TxtSQLUserName.TabIndex = 7;
             this.TxtSQLUserName.Text = "SQL User name";
-            this.TxtSQLUserName.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtSQLUserName.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // TxtSQLHostname
             // 
@@ -449,7 +449,7 @@ namespace AutoDBConn
             this.TxtSQLHostname.Size = new System.Drawing.Size(217, 20);
             this.TxtSQLHostname.TabIndex = 3;
             this.TxtSQLHostname.Text = "SQL Hostname";
-            this.TxtSQLHostname.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtSQLHostname.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // TxtSQLConnectionName
             // 
@@ -458,7 +458,7 @@ namespace AutoDBConn
             this.TxtSQLConnectionName.Size = new System.Drawing.Size(217, 20);
             this.TxtSQLConnectionName.TabIndex = 1;
             this.TxtSQLConnectionName.Text = "Your SQL Server Connection Name";
-            this.TxtSQLConnectionName.TextChanged += new System.EventHandler(this.TxtORCLConnectionName_TextChanged);
+            this.TxtSQLConnectionName.TextChanged += new System.EventHandler(this.Parameters_Changed);
             // 
             // LblSQLPassword
             // 
@@ -681,7 +681,7 @@ namespace AutoDBConn
         private System.Windows.Forms.Label LblSQLUserName;
         private System.Windows.Forms.Label LblSQLHostname;
         private System.Windows.Forms.Label LblSQLConnectionName;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label LblSQLDatabase;
         public System.Windows.Forms.TextBox TxtSQLDatabase;
         private System.Windows.Forms.ToolStrip ToolBar;
         private System.Windows.Forms.ToolStripButton btnNew;

@@ -303,7 +303,7 @@ namespace AutoDBConn
             }
         }
 
-        private void TxtORCLConnectionName_TextChanged(object sender, EventArgs e)
+        private void Parameters_Changed(object sender, EventArgs e)
         {
             StatusLabel.Text = "Parameters updated! Please save your changes!";
         }

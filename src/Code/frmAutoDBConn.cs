@@ -246,11 +246,11 @@ namespace AutoDBConn
         {
             bool Result = false;
 
-            RegistryKey regKeyAppRoot1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\AutoDBConn ADDIN\\Configurations");
+            RegistryKey regKeyAppRoot = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\AutoDBConn ADDIN\\Configurations");
 
-            if (regKeyAppRoot1 != null && regKeyAppRoot1.ValueCount > 0)
+            if (regKeyAppRoot != null && regKeyAppRoot.ValueCount > 0)
             {
-                string[] cfgs = regKeyAppRoot1.GetValueNames();
+                string[] cfgs = regKeyAppRoot.GetValueNames();
                 foreach (string s in cfgs)
                 {
                     if (ConfNameFromXML == s)
