@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
 using Microsoft.Win32;
-using Bentley.MicroStation.InteropServices;
 using Bentley.MicroStation.WinForms;
 
 namespace AutoDBConn
@@ -24,7 +23,6 @@ namespace AutoDBConn
 
         private void frmAutoDBConn_Load(object sender, EventArgs e)
         {
-            Bentley.Interop.MicroStationDGN.Application app = Utilities.ComApp;
             EnableFormControls(false);
 
             Globals.FrmAutoDBConnLoaded = true;
@@ -75,7 +73,6 @@ namespace AutoDBConn
                 string[] valueNames = key.GetValueNames();
                 foreach (string valueName in valueNames)
                 {
-                    XMLConfigurations.AutoDBConnRegConf item = new XMLConfigurations.AutoDBConnRegConf(valueName, key.GetValue(valueName).ToString());
                     cmbConfigurations.Items.Add(valueName);
                 }
                 cmbConfigurations.SelectedIndex = 0;
@@ -93,9 +90,6 @@ namespace AutoDBConn
             if (Globals.FrmAutoDBConnLoaded == true)
             {
                 XMLConfigurations x = new XMLConfigurations();
-                //Gets form options values into Wrapper
-                GetFrmOptions o = new GetFrmOptions();
-                
                 RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\AutoDBConn ADDIN\Configurations");
                 string[] valueNames = key.GetValueNames();
                 foreach (string valueName in valueNames)

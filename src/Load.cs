@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Bentley.MicroStation.InteropServices;
-using Bentley.Interop.MicroStationDGN;
 
 namespace AutoDBConn
 {
     class Load
     {
-        private Bentley.Interop.MicroStationDGN.Application app = Utilities.ComApp;
-       
         public static frmAutoDBConn FormMain;
 
         public static void Form(string unparsed)

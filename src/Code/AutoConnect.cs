@@ -84,7 +84,6 @@ namespace AutoDBConn
 
             frmAutoDBConn frmMain = new frmAutoDBConn();
             XMLConfigurations objXMLConf = new XMLConfigurations();
-            Load objLoad = new Load();
 
             if (objXMLConf.ConfigurationExists(ConfName))
             {

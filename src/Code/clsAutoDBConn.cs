@@ -1,8 +1,5 @@
 using System;
 using Bentley.MicroStation;
-using Application = Bentley.Interop.MicroStationDGN.Application;
-using Bentley.Interop.MicroStationDGN;
-using Bentley.MicroStation.InteropServices;
 
 namespace AutoDBConn
 {
@@ -18,8 +15,6 @@ namespace AutoDBConn
 
         protected override int Run(string[] commandLine)
         {
-            Application CadApp = Utilities.ComApp;
-
             return 0;
         }
     }

@@ -279,8 +279,7 @@ namespace AutoDBConn
                 TripleDESCryptoServiceProvider myCryptoSP = new TripleDESCryptoServiceProvider();
                 MD5CryptoServiceProvider myHashMD5 = new MD5CryptoServiceProvider();
                 byte[] keyArray;
-                string key = securityKey;
-                keyArray = myHashMD5.ComputeHash(Encoding.ASCII.GetBytes(key));
+                keyArray = myHashMD5.ComputeHash(Encoding.ASCII.GetBytes(securityKey));
 
                 myCryptoSP.Key = keyArray;
                 myCryptoSP.Mode = CipherMode.ECB;
@@ -304,8 +303,7 @@ namespace AutoDBConn
                 TripleDESCryptoServiceProvider myCryptoSP = new TripleDESCryptoServiceProvider();
                 MD5CryptoServiceProvider myHashMD5 = new MD5CryptoServiceProvider();
                 byte[] keyArray;
-                string key = securityKey;
-                keyArray = myHashMD5.ComputeHash(Encoding.ASCII.GetBytes(key));
+                keyArray = myHashMD5.ComputeHash(Encoding.ASCII.GetBytes(securityKey));
 
                 myCryptoSP.Key = keyArray;
                 myCryptoSP.Mode = CipherMode.ECB;
@@ -481,7 +479,6 @@ namespace AutoDBConn
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.Load(inStream);
 
-                    XmlNodeList xmlNL = xmlDoc.GetElementsByTagName("*");
                     Configuration = XmlConvert.DecodeName(xmlDoc.DocumentElement.Name);
                     
                     inStream.Flush();
