@@ -94,11 +94,11 @@ namespace AutoDBConn
                 string[] valueNames = key.GetValueNames();
                 foreach (string valueName in valueNames)
                 {
-                    if (cmbConfigurations.SelectedItem.ToString() == valueName.ToString())
+                    if (cmbConfigurations.SelectedItem.ToString() == valueName)
                     {
                         TxtConfFullPath.Text = key.GetValue(valueName).ToString();
                         //read values from the file for the TO
-                        x.ReadXmlConf(valueName, TxtConfFullPath.Text.ToString());
+                        x.ReadXmlConf(valueName, TxtConfFullPath.Text);
                         Globals.HasAnyChanges = false;
                         StatusLabel.Text = "No Changes...";
                     }
@@ -131,17 +131,17 @@ namespace AutoDBConn
                     string FileName = Regex.Replace(Path.GetFileNameWithoutExtension(saveFileDialog1.FileName), @"[^0-9a-zA-Z_]+", "");
 
                     RegistryKey AppKey = Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey("AutoDBConn ADDIN").CreateSubKey("Configurations");
-                    AppKey.SetValue(FileName, FileSpec.ToString());
+                    AppKey.SetValue(FileName, FileSpec);
                     /*</value added to registry>*/
                     RefreshConfListBox();
-                    cmbConfigurations.SelectedItem = FileName.ToString();
+                    cmbConfigurations.SelectedItem = FileName;
                     /* <Configuration file saving procedures> */
                     using (FileStream fs = File.Create(FileSpec))
                     {
                         fs.Close();
                     }
                     /* </Configuration file saving procedures> */
-                    x.WriteConfXML(o.ConfName, TxtConfFullPath.Text.ToString(), o.ChkCloseAllViewsExcept1, o.ChkFitAll,
+                    x.WriteConfXML(o.ConfName, TxtConfFullPath.Text, o.ChkCloseAllViewsExcept1, o.ChkFitAll,
                         o.DefaultDBConn, o.ORCLConnectionName, o.ConnectionType, o.ORCLHost, o.ORCLPort, o.ORCLService,
                         o.ORCLServiceName, o.ORCLUserName, XMLConfigurations.Encrypt(o.ORCLPassword), o.ORCLUseNTLM,
                         o.ORCLAutoConnect, o.SQLConnName, o.SQLHostname,o.SQLDatabase, o.SQLUserName,
@@ -166,7 +166,7 @@ namespace AutoDBConn
             if (MessageBox.Show("Are you really delete this configuration? This operation cannot be undone!", "Delete Confirmation!", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 //Delete from File system
-                string FullSpec = TxtConfFullPath.Text.ToString();
+                string FullSpec = TxtConfFullPath.Text;
                 //Delete from registry value
                 RegistryKey key = Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey("AutoDBConn ADDIN").CreateSubKey("Configurations");
                 key.DeleteValue(cmbConfigurations.SelectedItem.ToString());
@@ -221,15 +221,15 @@ namespace AutoDBConn
                             AppKey.SetValue(confName, fileName);
                             RefreshConfListBox();
                             o.SetConfName(confName);
-                            x.ReadXmlConf(confName, TxtConfFullPath.Text.ToString());
+                            x.ReadXmlConf(confName, TxtConfFullPath.Text);
                         }
                     }else
                     {
                         RegistryKey AppKey = Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey("AutoDBConn ADDIN").CreateSubKey("Configurations");
                         AppKey.SetValue(confName, fileName);
                         RefreshConfListBox();
-                        cmbConfigurations.SelectedItem = confName.ToString();
-                        x.ReadXmlConf(confName, TxtConfFullPath.Text.ToString());
+                        cmbConfigurations.SelectedItem = confName;
+                        x.ReadXmlConf(confName, TxtConfFullPath.Text);
                     }
                     
                 }

@@ -136,7 +136,7 @@ namespace AutoDBConn
 
         public string ConfPath
         {
-            get { return Load.FormMain.TxtConfFullPath.Text.ToString(); }
+            get { return Load.FormMain.TxtConfFullPath.Text; }
         }
 
         public bool ChkCloseAllViewsExcept1
@@ -151,47 +151,47 @@ namespace AutoDBConn
 
         public string DefaultDBConn
         {
-            get { return Load.FormMain.cmbDefaultDBConn.Text.ToString(); }
+            get { return Load.FormMain.cmbDefaultDBConn.Text; }
         }
 
         public string ORCLConnectionName
         {
-            get { return Load.FormMain.TxtORCLConnectionName.Text.ToString(); }
+            get { return Load.FormMain.TxtORCLConnectionName.Text; }
         }
 
         public string ConnectionType
         {
-            get { return Load.FormMain.cmbConnectionType.Text.ToString(); }
+            get { return Load.FormMain.cmbConnectionType.Text; }
         }
 
         public string ORCLHost
         {
-            get { return Load.FormMain.TxtORCLHost.Text.ToString();}
+            get { return Load.FormMain.TxtORCLHost.Text;}
         }
 
         public string ORCLPort
         {
-            get { return Load.FormMain.TxtORCLPort.Text.ToString(); }
+            get { return Load.FormMain.TxtORCLPort.Text; }
         }
 
         public string ORCLService
         {
-            get { return Load.FormMain.TxtORCLService.Text.ToString(); }
+            get { return Load.FormMain.TxtORCLService.Text; }
         }
 
         public string ORCLServiceName
         {
-            get { return Load.FormMain.TxtORCLServiceName.Text.ToString(); }
+            get { return Load.FormMain.TxtORCLServiceName.Text; }
         }
 
         public string ORCLUserName
         {
-            get { return Load.FormMain.TxtORCLUserName.Text.ToString(); }
+            get { return Load.FormMain.TxtORCLUserName.Text; }
         }
 
         public string ORCLPassword
         {
-            get { return Load.FormMain.TxtORCLPassword.Text.ToString(); }
+            get { return Load.FormMain.TxtORCLPassword.Text; }
         }
 
         public bool ORCLUseNTLM
@@ -206,27 +206,27 @@ namespace AutoDBConn
 
         public string SQLConnName
         {
-            get { return Load.FormMain.TxtSQLConnectionName.Text.ToString(); }
+            get { return Load.FormMain.TxtSQLConnectionName.Text; }
         }
 
         public string SQLHostname
         {
-            get { return Load.FormMain.TxtSQLHostname.Text.ToString(); }
+            get { return Load.FormMain.TxtSQLHostname.Text; }
         }
 
         public string SQLDatabase
         {
-            get { return Load.FormMain.TxtSQLDatabase.Text.ToString(); }
+            get { return Load.FormMain.TxtSQLDatabase.Text; }
         }
 
         public string SQLUserName
         {
-            get { return Load.FormMain.TxtSQLUserName.Text.ToString(); }
+            get { return Load.FormMain.TxtSQLUserName.Text; }
         }
 
         public string SQLPassword
         {
-            get { return Load.FormMain.TxtSQLPassword.Text.ToString(); }
+            get { return Load.FormMain.TxtSQLPassword.Text; }
         }
 
         public bool SQLUseNTLM
@@ -389,23 +389,23 @@ namespace AutoDBConn
                     objSettings.SetDefaultDBConn(GeneralSettings[0].ChildNodes.Item(2).InnerText);
 
                     XmlNodeList ORCLNodes = xmlDoc.GetElementsByTagName("OracleSpatial");
-                    objSettings.SetORCLConnName(ORCLNodes[0].ChildNodes.Item(0).InnerText.ToString());
-                    objSettings.SetORCLConnType(ORCLNodes[0].ChildNodes.Item(1).InnerText.ToString());
-                    objSettings.SetORCLHost(ORCLNodes[0].ChildNodes.Item(2).InnerText.ToString());
-                    objSettings.SetORCLPort(ORCLNodes[0].ChildNodes.Item(3).InnerText.ToString());
-                    objSettings.SetORCLService(ORCLNodes[0].ChildNodes.Item(4).InnerText.ToString());
-                    objSettings.SetORCLServiceName(ORCLNodes[0].ChildNodes.Item(5).InnerText.ToString());
-                    objSettings.SetORCLUserName(ORCLNodes[0].ChildNodes.Item(6).InnerText.ToString());
-                    objSettings.SetORCLPassword(Decrypt(ORCLNodes[0].ChildNodes.Item(7).InnerText.ToString()));
+                    objSettings.SetORCLConnName(ORCLNodes[0].ChildNodes.Item(0).InnerText);
+                    objSettings.SetORCLConnType(ORCLNodes[0].ChildNodes.Item(1).InnerText);
+                    objSettings.SetORCLHost(ORCLNodes[0].ChildNodes.Item(2).InnerText);
+                    objSettings.SetORCLPort(ORCLNodes[0].ChildNodes.Item(3).InnerText);
+                    objSettings.SetORCLService(ORCLNodes[0].ChildNodes.Item(4).InnerText);
+                    objSettings.SetORCLServiceName(ORCLNodes[0].ChildNodes.Item(5).InnerText);
+                    objSettings.SetORCLUserName(ORCLNodes[0].ChildNodes.Item(6).InnerText);
+                    objSettings.SetORCLPassword(Decrypt(ORCLNodes[0].ChildNodes.Item(7).InnerText));
                     objSettings.SetORCLUseNTLM(Convert.ToBoolean(ORCLNodes[0].ChildNodes.Item(8).InnerText));
                     objSettings.SetORCLAutoConnect(Convert.ToBoolean(ORCLNodes[0].ChildNodes.Item(9).InnerText));
 
                     XmlNodeList SQLNodes = xmlDoc.GetElementsByTagName("SQLServer");
-                    objSettings.SetSQLConnName(SQLNodes[0].ChildNodes.Item(0).InnerText.ToString());
-                    objSettings.SetSQLHostname(SQLNodes[0].ChildNodes.Item(1).InnerText.ToString());
-                    objSettings.SetSQLDatabase(SQLNodes[0].ChildNodes.Item(2).InnerText.ToString());
-                    objSettings.SetSQLUserName(SQLNodes[0].ChildNodes.Item(3).InnerText.ToString());
-                    objSettings.SetSQLPassword(Decrypt(SQLNodes[0].ChildNodes.Item(4).InnerText.ToString()));
+                    objSettings.SetSQLConnName(SQLNodes[0].ChildNodes.Item(0).InnerText);
+                    objSettings.SetSQLHostname(SQLNodes[0].ChildNodes.Item(1).InnerText);
+                    objSettings.SetSQLDatabase(SQLNodes[0].ChildNodes.Item(2).InnerText);
+                    objSettings.SetSQLUserName(SQLNodes[0].ChildNodes.Item(3).InnerText);
+                    objSettings.SetSQLPassword(Decrypt(SQLNodes[0].ChildNodes.Item(4).InnerText));
                     objSettings.SetSQLUseNTLM(Convert.ToBoolean(SQLNodes[0].ChildNodes.Item(5).InnerText));
                     objSettings.SetSQLAutoConnect(Convert.ToBoolean(SQLNodes[0].ChildNodes.Item(6).InnerText));
 
@@ -437,23 +437,23 @@ namespace AutoDBConn
                     Globals.DefaultDBConn = GeneralSettings[0].ChildNodes.Item(2).InnerText;
 
                     XmlNodeList ORCLNodes = xmlDoc.GetElementsByTagName("OracleSpatial");
-                    Globals.ORCLConnectionName = ORCLNodes[0].ChildNodes.Item(0).InnerText.ToString();
-                    Globals.ORCLConnectionType = ORCLNodes[0].ChildNodes.Item(1).InnerText.ToString();
-                    Globals.ORCLHost = ORCLNodes[0].ChildNodes.Item(2).InnerText.ToString();
-                    Globals.ORCLPort = ORCLNodes[0].ChildNodes.Item(3).InnerText.ToString();
-                    Globals.ORCLService = ORCLNodes[0].ChildNodes.Item(4).InnerText.ToString();
-                    Globals.ORCLServiceName = ORCLNodes[0].ChildNodes.Item(5).InnerText.ToString();
-                    Globals.ORCLUserName = ORCLNodes[0].ChildNodes.Item(6).InnerText.ToString();
-                    Globals.ORCLPassword = Decrypt(ORCLNodes[0].ChildNodes.Item(7).InnerText.ToString());
+                    Globals.ORCLConnectionName = ORCLNodes[0].ChildNodes.Item(0).InnerText;
+                    Globals.ORCLConnectionType = ORCLNodes[0].ChildNodes.Item(1).InnerText;
+                    Globals.ORCLHost = ORCLNodes[0].ChildNodes.Item(2).InnerText;
+                    Globals.ORCLPort = ORCLNodes[0].ChildNodes.Item(3).InnerText;
+                    Globals.ORCLService = ORCLNodes[0].ChildNodes.Item(4).InnerText;
+                    Globals.ORCLServiceName = ORCLNodes[0].ChildNodes.Item(5).InnerText;
+                    Globals.ORCLUserName = ORCLNodes[0].ChildNodes.Item(6).InnerText;
+                    Globals.ORCLPassword = Decrypt(ORCLNodes[0].ChildNodes.Item(7).InnerText);
                     Globals.ORCLUseNTLM = Convert.ToBoolean(ORCLNodes[0].ChildNodes.Item(8).InnerText);
                     Globals.ORCLAutoConnect = Convert.ToBoolean(ORCLNodes[0].ChildNodes.Item(9).InnerText);
 
                     XmlNodeList SQLNodes = xmlDoc.GetElementsByTagName("SQLServer");
-                    Globals.SQLConnectionName = SQLNodes[0].ChildNodes.Item(0).InnerText.ToString();
-                    Globals.SQLHostname = SQLNodes[0].ChildNodes.Item(1).InnerText.ToString();
-                    Globals.SQLDatabase = SQLNodes[0].ChildNodes.Item(2).InnerText.ToString();
-                    Globals.SQLUserName = SQLNodes[0].ChildNodes.Item(3).InnerText.ToString();
-                    Globals.SQLPassword = Decrypt(SQLNodes[0].ChildNodes.Item(4).InnerText.ToString());
+                    Globals.SQLConnectionName = SQLNodes[0].ChildNodes.Item(0).InnerText;
+                    Globals.SQLHostname = SQLNodes[0].ChildNodes.Item(1).InnerText;
+                    Globals.SQLDatabase = SQLNodes[0].ChildNodes.Item(2).InnerText;
+                    Globals.SQLUserName = SQLNodes[0].ChildNodes.Item(3).InnerText;
+                    Globals.SQLPassword = Decrypt(SQLNodes[0].ChildNodes.Item(4).InnerText);
                     Globals.SQLUseNTLM = Convert.ToBoolean(SQLNodes[0].ChildNodes.Item(5).InnerText);
                     Globals.SQLAutoConnect = Convert.ToBoolean(SQLNodes[0].ChildNodes.Item(6).InnerText);
 
